@@ -23,13 +23,13 @@ public class EngineSoundPlay : MonoBehaviour
 	void Update()
 	{
 		
-		// Variables.engine is not cleared here, so this block repeats every frame after the sound
-		// ends and keeps calling Play on the music source.
+		// Clearing Variables.engine makes the restore run once.
 		if (engineAudio.GetComponent<AudioSource>().isPlaying == false && Variables.engine==1)
 		{
 			musicBtn.GetComponent<Image>().sprite = play;
 			musicCam.GetComponent<AudioSource>().Play ();
 			Variables.music = 0;
+			Variables.engine = 0;
 		}
 	}
 }

@@ -193,12 +193,7 @@ public class ExteriorRotation : MonoBehaviour {
 			// LerpAngle is used on the field of view as well; the 20..50 FOV range keeps it well
 			// inside a half turn, so it acts like a plain lerp.
 			pCamera.fieldOfView = Mathf.LerpAngle(pCamera.fieldOfView,fDestCamFov,DELTA_CHANGE);
-			Vector3 v1, v2;
-			v1 = new Vector3(pTargetObject.transform.rotation.eulerAngles.x, pTargetObject.transform.rotation.eulerAngles.y, pTargetObject.transform.rotation.eulerAngles.z);
-			v2 = new Vector3(pCameraObject.transform.rotation.eulerAngles.x, pCameraObject.transform.rotation.eulerAngles.y, pCameraObject.transform.rotation.eulerAngles.z);
-			// Animation ends once every Euler component and the FOV are within 0.1 of the target;
-			// comparing raw 0..360 values means a target given as a negative angle never matches.
-			if(Vector3.Distance(v2, vDestCamRot) < 0.1f && Vector3.Distance(v1,vDestCarRot) < 0.1f && Mathf.Abs(pCamera.fieldOfView-fDestCamFov) < 0.1f) {
+			if(Quaternion.Angle(pCameraObject.transform.rotation, Quaternion.Euler(vDestCamRot)) < 0.1f && Quaternion.Angle(pTargetObject.transform.rotation, Quaternion.Euler(vDestCarRot)) < 0.1f && Mathf.Abs(pCamera.fieldOfView-fDestCamFov) < 0.1f) {
 				Variables.Animate = false;
 			}
 			
@@ -229,15 +224,14 @@ public class ExteriorRotation : MonoBehaviour {
     }
 
     /// <summary>
-    /// Stores a target view, but Update reads its targets from Variables instead, so these values
-    /// are replaced while Variables.Animate is set.
+    /// Hands a target view on through Variables, as SetCamera does, so Update eases to it.
     /// </summary>
     public void SetCameraPosition(Vector3 carRot, Vector3 camRot, float camFov)
     {
-        vDestCarRot = carRot;
-        vDestCamRot = camRot;
-        fDestCamFov = camFov;
-        bAnimateCam = true;
+        Variables.carRot = carRot;
+        Variables.camRot = camRot;
+        Variables.camFov = camFov;
+        Variables.Animate = true;
     }
 
 }

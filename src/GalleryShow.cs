@@ -32,8 +32,10 @@ public class GalleryShow : MonoBehaviour
 		galleyShow.SetActive (true);
 		galleyShow.GetComponent<Animation>().Play ();	
 		Variables.i = 0;
-		// gallery = 0 makes the swipe scripts show the first image on their next Update.
+		// gallery = 0 and leaflet = 0 make the swipe scripts show the first image on their next
+		// Update.
 		Variables.gallery = 0;
+		Variables.leaflet = 0;
 		Variables.imageIndex = 0;
 		Variables.imageindex1 = 0;
 		// These counts must not exceed the lengths of the gallery and leaflet stocks arrays, or

@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Does the same as GallerySwipe, but uses Variables.imageindex1 and imageCount1, and both react to
-/// the same Variables.gallery reset.
+/// Does the same as GallerySwipe, but uses Variables.imageindex1, imageCount1 and its own reset
+/// flag, Variables.leaflet.
 /// </summary>
 public class LeafletSwipe : MonoBehaviour
 {
@@ -16,16 +16,15 @@ public class LeafletSwipe : MonoBehaviour
 	
 	void Update()
 	{	
-		// This script and GallerySwipe both read Variables.gallery; whichever updates first sets
-		// it to 1, so the other misses the reset.
-		if (Variables.gallery == 0) {
+		// A one-time reset of its own, so GallerySwipe's does not take it.
+		if (Variables.leaflet == 0) {
 			toChange.GetComponent<Image>().sprite = stocks [0];
 			preArrow.SetActive(false);
 			nextArrow.SetActive(true);
-			Variables.gallery = 1;
+			Variables.leaflet = 1;
 		}
 
-		else if (Variables.gallery == 1 && Input.touchCount > 0) {
+		else if (Variables.leaflet == 1 && Input.touchCount > 0) {
 			Touch touch = Input.touches [0];
 			switch (touch.phase) {
 			case TouchPhase.Began:

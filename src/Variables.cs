@@ -9,6 +9,7 @@ public static class Variables {
 	public static int x = 0;
 	public static int panel = 1;
 	public static int gallery = 0;
+	public static int leaflet = 0;
 	public static int rpmMeter = 0;
 	public static int music = 0;
 	public static int imageCount = 8;

@@ -31,11 +31,6 @@ namespace UnityEngine
 
 		public float magnitude { get { return (float)Math.Sqrt (x * x + y * y + z * z); } }
 
-		public static float Distance (Vector3 a, Vector3 b)
-		{
-			return (a - b).magnitude;
-		}
-
 		public static Vector3 operator - (Vector3 a, Vector3 b)
 		{
 			return new Vector3 (a.x - b.x, a.y - b.y, a.z - b.z);

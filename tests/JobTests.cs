@@ -112,11 +112,12 @@ public class JobTests : SceneTest {
 
 	[Fact]
 	public void Job08_EngineSoundPausesMusicUntilItEndsOrIsStopped () {
-		Run ("EngineSoundPlay OnPress");
+		// The engine start button is not on screen: its Update would take Variables.engine too.
+		Run ("off EngineSound", "EngineSoundPlay OnPress", "frames 30");
 		Assert.True (Sounding ("engineBtn"));
 		Assert.False (Sounding ("musicCam"));
 		Assert.Equal ("pause", Sprite ("musicBtn"));
-		Run ("frames 70");
+		Run ("frames 40");
 		Assert.True (Sounding ("musicCam"));
 		Assert.Equal (0, Variables.music);
 		Run ("EngineSoundPlay OnPress", "EngineSoundStop OnPress", "frames 1");
