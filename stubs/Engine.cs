@@ -208,13 +208,6 @@ namespace UnityEngine
 			Input.touches = new Touch[0];
 		}
 
-		public static void Frames (int count)
-		{
-			for (int n = 0; n < count; n++) {
-				Frame ();
-			}
-		}
-
 		static bool Running (MonoBehaviour b)
 		{
 			return b.enabled && b.gameObject.activeSelf && scene.Contains (b.gameObject);
@@ -466,9 +459,7 @@ namespace UnityEngine
 	public enum FullScreenMovieControlMode
 	{
 		Full,
-		Minimal,
-		CancelOnInput,
-		Hidden
+		CancelOnInput
 	}
 
 	// The device's movie player: it prints what it plays.
