@@ -196,13 +196,9 @@ namespace UnityEngine
 		}
 	}
 
+	// The movie player's background; the stand-in draws nothing.
 	public struct Color
 	{
-		public float r;
-		public float g;
-		public float b;
-		public float a;
-
-		public static Color black { get { return new Color { a = 1 }; } }
+		public static Color black { get { return new Color (); } }
 	}
 }
