@@ -93,9 +93,9 @@ public static class Showroom {
 		}
 	}
 
-	// Reveal sits on the reveal camera, UIViewport on the UI camera, each other script on its own object.
+	// UIViewport sits on the UI camera, each other script on its own object.
 	static string Host (Type type) {
-		return type == typeof (Reveal) ? "revealCam" : type == typeof (UIViewport) ? "uiCam" : type.Name;
+		return type == typeof (UIViewport) ? "uiCam" : type.Name;
 	}
 
 	// A placeholder object with the components that the scripts use.

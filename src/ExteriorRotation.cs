@@ -99,7 +99,7 @@ public class ExteriorRotation : MonoBehaviour {
 				{
                 	bScreenTouched = true;
 				}
-            	else if (Input.GetTouch(0).phase == TouchPhase.Ended)
+            	else if (Input.GetTouch(0).phase == TouchPhase.Ended || Input.GetTouch(0).phase == TouchPhase.Canceled)
 				{
                 	bScreenTouched = false;
 				}
@@ -110,8 +110,8 @@ public class ExteriorRotation : MonoBehaviour {
 			}
         }
 
-        // bScreenTouched stays true after Began and is only cleared by Ended, a second finger or
-        // Animate.
+        // bScreenTouched stays true after Began and is only cleared by Ended, Canceled, a second
+        // finger or Animate.
         if (bScreenTouched)
         {
 

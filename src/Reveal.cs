@@ -45,6 +45,7 @@ public class Reveal : MonoBehaviour {
 		// Once the model animation ends, the view switches from the reveal camera to the UI camera
 		// and the garage items are shown.
 		if (!pulsarModel.GetComponent<Animation> ().isPlaying && x == 1) {
+			x = 0;
 			revealCam.GetComponent<AudioSource> ().enabled = false;
 			revealCam.gameObject.SetActive (false);
 			uiCam.gameObject.SetActive (true);

@@ -23,6 +23,8 @@ public class JobTests : SceneTest {
 		Assert.True (On ("uiCam") && On ("RPM") && On ("garageItems") && On ("pnlHUD") && On ("showStrip"));
 		Assert.True (Animating ("SideUI") && Animating ("showStrip"));
 		Assert.Equal (1, Variables.x);
+		Run ("off garageItems", "frames 1");
+		Assert.False (On ("garageItems"));
 	}
 
 	[Fact]
