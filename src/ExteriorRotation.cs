@@ -117,7 +117,7 @@ public class ExteriorRotation : MonoBehaviour {
 
 				h = HORIZONTAL_SPEED * Input.GetTouch(0).deltaPosition.x;
                 // The sign is inverted so dragging up lowers the camera pitch.
-                v = -1.0f * Input.GetTouch(0).deltaPosition.y;
+                v = -VERTICAL_SPEED * Input.GetTouch(0).deltaPosition.y;
 				
                 xRot = pCameraObject.transform.rotation.eulerAngles.x + v;
                 yRot = pTargetObject.transform.rotation.eulerAngles.y - h;
@@ -134,9 +134,9 @@ public class ExteriorRotation : MonoBehaviour {
                     yRot -= 360.0f;
                 }                
 
-                if( xRot < -0.0f )
+                if( xRot < MAX_ANGLE_IN_DEGREES_NEGATIVE_Y )
                 {
-                    xRot = -0.0f;
+                    xRot = MAX_ANGLE_IN_DEGREES_NEGATIVE_Y;
                 }
                 else if( xRot > MAX_ANGLE_IN_DEGREES_POSITIVE_Y )
                 {
