@@ -38,7 +38,7 @@ public class EngineSound : MonoBehaviour {
 		engineBtn.GetComponent<Image>().sprite = enginePress;
 		
 		// InterVid = 1 makes the "see in action" button load the engine video.
-		Variables. InterVid = 1;
+		Variables.InterVid = 1;
 		InterSeeBtn.SetActive(true);
 
 	}

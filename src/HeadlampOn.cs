@@ -16,7 +16,7 @@ public class HeadlampOn : MonoBehaviour
 		headlightSets.SetActive(true);
 		headlightLH.GetComponent<Animation>().Play ();
 		headlightRH.GetComponent<Animation>().Play ();
-		(headlightBulbs.GetComponent<MeshRenderer>()).material.mainTexture = bulbOn;
-		mainLight.GetComponent<Light>().intensity = 0.0f;
+		headlightBulbs.GetComponent<MeshRenderer>().material.mainTexture = bulbOn;
+		mainLight.intensity = 0.0f;
 	}
 }

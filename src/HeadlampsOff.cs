@@ -15,9 +15,9 @@ public class HeadlampsOff : MonoBehaviour
 	/// </summary>
 	public void OnPress () {
 		headlightSets.SetActive(false);
-		(headlightBulbs.GetComponent<MeshRenderer>()).material.mainTexture = bulbOff;
+		headlightBulbs.GetComponent<MeshRenderer>().material.mainTexture = bulbOff;
 		btn.GetComponent<Image>().sprite = btnText;
 		Variables.headlamps = 0;
-		mainLight.GetComponent<Light>().intensity = 1.07f;
+		mainLight.intensity = 1.07f;
 	}
 }

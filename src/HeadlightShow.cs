@@ -29,7 +29,7 @@ public class HeadlightShow : MonoBehaviour
 			headlightSets.SetActive(true);
 			headlightLH.GetComponent<Animation>().Play ();
 			headlightRH.GetComponent<Animation>().Play ();
-			(headlightBulbs.GetComponent<MeshRenderer>()).material.mainTexture = bulbOn;
+			headlightBulbs.GetComponent<MeshRenderer>().material.mainTexture = bulbOn;
 			btn.GetComponent<Image>().sprite = btnOn;
 			engineBtn.GetComponent<AudioSource>().Stop();
 			RPMBtn.GetComponent<AudioSource>().Stop();
@@ -41,15 +41,15 @@ public class HeadlightShow : MonoBehaviour
 			Variables.InterVid = 2;
 			InterSeeBtn.SetActive(true);
 			Variables.headlamps = 1;
-			mainLight.GetComponent<Light>().intensity = 0.0f;
+			mainLight.intensity = 0.0f;
 		}
 		else if (Variables.headlamps == 1) {
 			headlightSets.SetActive(false);
-			(headlightBulbs.GetComponent<MeshRenderer>()).material.mainTexture = bulbOff;
+			headlightBulbs.GetComponent<MeshRenderer>().material.mainTexture = bulbOff;
 			btn.GetComponent<Image>().sprite = btnOff;
 			Variables.headlamps = 0;
 			// Returns the light to the same 1.07 intensity used by HeadlampsOff.
-			mainLight.GetComponent<Light>().intensity = 1.07f;
+			mainLight.intensity = 1.07f;
 		}
 	}
 }
