@@ -1,7 +1,7 @@
 using Xunit;
 
 /// <summary>
-/// The four faults that the scripts' comments told of, each as the person at the screen met it.
+/// Faults mended in the scripts, each as the person at the screen met it.
 /// </summary>
 public class FaultTests : SceneTest {
 

@@ -7,7 +7,7 @@ using Xunit;
 public class JobTests : SceneTest {
 
 	[Fact]
-	public void Job01_IntroPlaysLogoThenModelThenShowsTheUi () {
+	public void IntroPlaysLogoThenModelThenShowsTheUi () {
 		Run ("frames 1");
 		Assert.True (Animating ("pulsarLogo"));
 		Run ("frames 35");
@@ -28,7 +28,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job02_DragTurnsModelAndTiltsCameraThenCoasts () {
+	public void DragTurnsModelAndTiltsCameraThenCoasts () {
 		Run ("frames 1", "touch began 100 100 0 0", "touch moved 110 80 10 -20");
 		Assert.Equal (345f, Euler ("pTargetObject").y, 2);
 		Assert.Equal (20f, Euler ("pCameraObject").x, 2);
@@ -41,7 +41,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job03_PresetViewEasesAndBlocksTouchUntilItArrives () {
+	public void PresetViewEasesAndBlocksTouchUntilItArrives () {
 		Run ("set SetCamera objectRot 0,90,0", "set SetCamera camRot 10,0,0", "set SetCamera camFOV 30", "SetCamera OnPress", "frames 1");
 		Assert.Equal (4.5f, Euler ("pTargetObject").y, 2);
 		Assert.Equal (44.25f, O ("pCamera").GetComponent<Camera> ().fieldOfView, 2);
@@ -57,7 +57,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job04_ColourChangeRetexturesSevenPartsAndMarksButtons () {
+	public void ColourChangeRetexturesSevenPartsAndMarksButtons () {
 		Run ("ColorChange OnPress");
 		foreach (string part in new[] { "part1", "part2", "part3", "part4", "part5", "part6", "part7" }) {
 			Assert.Equal ("change", O (part).GetComponent<MeshRenderer> ().material.mainTexture.name);
@@ -67,7 +67,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job05_HeadlampsOnStopTheEngineAndOffRestoreTheLight () {
+	public void HeadlampsOnStopTheEngineAndOffRestoreTheLight () {
 		Run ("off headlightSets", "EngineSound OnPress", "HeadlightShow OnPress");
 		Assert.True (On ("headlightSets") && Animating ("headlightLH") && Animating ("headlightRH"));
 		Assert.Equal ("bulbOn", O ("headlightBulbs").GetComponent<MeshRenderer> ().material.mainTexture.name);
@@ -88,7 +88,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job06_EngineStartRunsTheMeterThenBringsTheMusicBack () {
+	public void EngineStartRunsTheMeterThenBringsTheMusicBack () {
 		Run ("on RPM", "off meter1", "EngineSound OnPress");
 		Assert.True (Sounding ("engineBtn") && On ("meter1") && Animating ("RPM"));
 		Assert.False (Sounding ("musicCam"));
@@ -101,7 +101,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job07_RevRunsTheMeterThenBringsAllBack () {
+	public void RevRunsTheMeterThenBringsAllBack () {
 		Run ("on RPM", "off meter1", "PlaySound OnPress");
 		Assert.True (Sounding ("rpmBtn") && On ("meter1") && Animating ("RPM"));
 		Assert.False (Sounding ("musicCam"));
@@ -113,7 +113,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job08_EngineSoundPausesMusicUntilItEndsOrIsStopped () {
+	public void EngineSoundPausesMusicUntilItEndsOrIsStopped () {
 		// The engine start button is not on screen: its Update would take Variables.engine too.
 		Run ("off EngineSound", "EngineSoundPlay OnPress", "frames 30");
 		Assert.True (Sounding ("engineBtn"));
@@ -129,7 +129,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job09_MusicButtonPausesAndResumesAndAudioSwitchesMusicOn () {
+	public void MusicButtonPausesAndResumesAndAudioSwitchesMusicOn () {
 		Run ("MusicBtn OnPress");
 		Assert.False (Sounding ("musicCam"));
 		Assert.Equal ("pause", Sprite ("musicBtn"));
@@ -142,7 +142,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job10_GalleryOpensAtFirstPictureAndSwipesPage () {
+	public void GalleryOpensAtFirstPictureAndSwipesPage () {
 		Run ("off galleyShow", "GalleryShow OnPress", "frames 1");
 		Assert.True (On ("galleyShow") && Animating ("galleyShow"));
 		Assert.Equal ("GallerySwipe.stocks[0]", Sprite ("GallerySwipe.toChange"));
@@ -158,7 +158,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job11_PictureStripPagesWithItsArrows () {
+	public void PictureStripPagesWithItsArrows () {
 		Run ("NextBtn OnNext");
 		Assert.Equal ("galleryImages[1]", O ("galleryView").GetComponent<UITexture> ().mainTexture.name);
 		Assert.True (On ("prevBtn"));
@@ -168,7 +168,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job12_FeatureTabsRecordTheirVideoThatTheVideoButtonPlays () {
+	public void FeatureTabsRecordTheirVideoThatTheVideoButtonPlays () {
 		Run ("set PerformanceSub x 3", "PerformanceSub OnPress");
 		Assert.Equal ("btn1Sel", Sprite ("btn1"));
 		Assert.Equal ("brn4sel", Sprite ("btn4"));
@@ -187,7 +187,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job13_HotspotsOpenTheirPanelsAndCloseRestoresThem () {
+	public void HotspotsOpenTheirPanelsAndCloseRestoresThem () {
 		Run ("HotspotShow OnPress");
 		Assert.True (On ("stripAnim1") && Animating ("stripAnim1"));
 		Assert.False (On ("stripAnim2"));
@@ -209,7 +209,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job14_ConceptPanelPagesAndStreamsThePageVideo () {
+	public void ConceptPanelPagesAndStreamsThePageVideo () {
 		Run ("frames 1", "off conceptShow", "ConceptImgShow OnPress");
 		Assert.True (On ("conceptShow"));
 		Assert.Equal ("selTexture", Sprite ("btnSelect"));
@@ -220,7 +220,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job15_StartOverResetsStateAndPlaysTheIntroAgain () {
+	public void StartOverResetsStateAndPlaysTheIntroAgain () {
 		Run ("frames 120");
 		GameObject logo = O ("pulsarLogo");
 		Variables.music = 1;
@@ -240,7 +240,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job16_SeeInActionPlaysTheEngineOrHeadlampVideo () {
+	public void SeeInActionPlaysTheEngineOrHeadlampVideo () {
 		Run ("frames 1", "EngineSound OnPress", "InterVideo OnPress");
 		Assert.Contains ("watch?v=engineVid.mp4 full screen (CancelOnInput)", printed.ToString ());
 		Run ("HeadlightShow OnPress", "InterVideo OnPress");
@@ -248,7 +248,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job17_VideoPanelsOpenAndPlayTheirMovie () {
+	public void VideoPanelsOpenAndPlayTheirMovie () {
 		Run ("off AVviewer", "AVshow OnPress");
 		Assert.True (On ("AVviewer"));
 		Assert.False (On ("webreview"));
@@ -260,7 +260,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job18_LockAndAutorotateFlipTheirIcons () {
+	public void LockAndAutorotateFlipTheirIcons () {
 		Run ("LockBtn OnPress");
 		Assert.Equal ("lockText", Sprite ("lockBtn"));
 		Run ("LockBtn OnPress");
@@ -272,7 +272,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job19_OkHidesTheInfoAndEnquiryShowsTheForm () {
+	public void OkHidesTheInfoAndEnquiryShowsTheForm () {
 		Run ("Okbtn OnPress");
 		Assert.False (On ("infoViewer"));
 		Assert.Equal ("btnText", Sprite ("btn"));
@@ -281,7 +281,7 @@ public class JobTests : SceneTest {
 	}
 
 	[Fact]
-	public void Job20_ViewportFollowsTheMarkers () {
+	public void ViewportFollowsTheMarkers () {
 		Run ("on uiCam", "frames 1");
 		Camera ui = O ("uiCam").GetComponent<Camera> ();
 		Assert.Equal (0.4026f, ui.rect.x, 3);
